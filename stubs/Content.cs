@@ -98,13 +98,15 @@ namespace Android.Content.Res
 {
     public class Resources
     {
+        private XElement strings;
+
         public Configuration Configuration { get; } = new Configuration();
 
-        // The string of that id, from values/Strings.xml.
+        // The string of that id, from values/Strings.xml, read once.
         public string GetString(int id)
         {
             string name = Runtime.ResourceIdManager.Name("String", id);
-            XElement strings = XElement.Load(Runtime.ResourceIdManager.File("values", "Strings.xml"));
+            strings ??= XElement.Load(Runtime.ResourceIdManager.File("values", "Strings.xml"));
             return strings.Elements("string").First(e => (string)e.Attribute("name") == name).Value;
         }
     }
