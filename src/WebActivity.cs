@@ -63,7 +63,7 @@ namespace CyleLix
             public override bool ShouldOverrideUrlLoading(WebView view, IWebResourceRequest request)
             {
                 view.LoadUrl(request.Url.ToString());
-                return false;
+                return true;
             }
         }
     }

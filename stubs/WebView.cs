@@ -21,12 +21,7 @@ namespace Android.Webkit
         public bool CanGoBack() => history.Count > 1;
         public void GoBack() => history.RemoveAt(history.Count - 1);
 
-        // Loading the page shown again adds no history entry.
-        public void LoadUrl(string url)
-        {
-            if (url != Url)
-                history.Add(url);
-        }
+        public void LoadUrl(string url) => history.Add(url);
 
         // A link tapped in the page: the client may take it, else the view loads it.
         public void TapLink(string url)
