@@ -30,12 +30,12 @@ namespace CyleLix
 			RequestedOrientation = ScreenOrientation.Portrait;
 
 			MobileAds.Initialize (this, "ca-app-pub-0000000000000000~0000000000");              
-			// The layout must contain an AdView with this id, or mAdView is null and LoadAd
+			// The layout must contain an AdView with this id, or adView is null and LoadAd
 			// throws.
-			AdView mAdView = FindViewById<AdView> (Resource.Id.adView);
+			AdView adView = FindViewById<AdView> (Resource.Id.adView);
 			AdRequest adRequest = new AdRequest.Builder ()
 				.Build ();
-			mAdView.LoadAd (adRequest);
+			adView.LoadAd (adRequest);
 
 
 			//Time
@@ -51,20 +51,20 @@ namespace CyleLix
 			// Seeding with the date makes the pick the same for every launch on one calendar day
 			// and different across days. For example, 20240315 always yields the same value.
 			// Next(1, 7) returns 1 to 6, so one of the six branches below always runs.
-			Random cicLRandom = new Random (dateInt);
-			int cicL = cicLRandom.Next (1, 7);
+			Random dayRandom = new Random (dateInt);
+			int pictureNumber = dayRandom.Next (1, 7);
 
-			if (cicL == 1) {
+			if (pictureNumber == 1) {
 				imageButton1.SetImageResource (Resource.Drawable.a1);
-			} else if (cicL == 2) {
+			} else if (pictureNumber == 2) {
 				imageButton1.SetImageResource (Resource.Drawable.a2);
-			} else if (cicL == 3) {
+			} else if (pictureNumber == 3) {
 				imageButton1.SetImageResource (Resource.Drawable.a3);
-			} else if (cicL == 4) {
+			} else if (pictureNumber == 4) {
 				imageButton1.SetImageResource (Resource.Drawable.a4);
-			} else if (cicL == 5) {
+			} else if (pictureNumber == 5) {
 				imageButton1.SetImageResource (Resource.Drawable.a5);
-			} else if (cicL == 6) {
+			} else if (pictureNumber == 6) {
 				imageButton1.SetImageResource (Resource.Drawable.a6);
 			}
 		
