@@ -86,11 +86,11 @@ namespace CyleLix
 			{
 				// SetCancelable(false) means back or an outside tap cannot dismiss the dialog. The
 				// user has to choose one of the two buttons.
-				AlertDialog alertDialog = new AlertDialog.Builder (this)
+				new AlertDialog.Builder (this)
 					.SetTitle ("您好,願意協助我們嗎?")
 					.SetMessage ("感謝您使用我們的產品 可以請您給我們真實的評論打打氣嗎?謝謝您!\n請放心 這個窗口除非您移除本app或者資料損失 否則只會出現這一次喔")
 					.SetCancelable (false)
-					.SetNegativeButton ("不願意", (e, EventArgs) => 
+					.SetNegativeButton ("不願意", (e, args) => 
 					{
 						return;
 					})
@@ -104,11 +104,11 @@ namespace CyleLix
 			} 
 			else if (number == 5 && Resources.Configuration.Locale.Language.Equals ("pt")) 
 			{
-				AlertDialog alertDialog = new AlertDialog.Builder (this)
+				new AlertDialog.Builder (this)
 					.SetTitle ("Olá, disposto a nos ajudar?")
 					.SetMessage ("Obrigado por usar nossos produtos.Por favor, nos dê um comentário real, obrigado!Não se preocupe, esta janela só aparecerá uma vez.")
 					.SetCancelable (false)
-					.SetNegativeButton ("no", (e, EventArgs) => 
+					.SetNegativeButton ("no", (e, args) => 
 					{
 						return;
 					})
@@ -123,11 +123,11 @@ namespace CyleLix
 
 			else if (number == 5 && Resources.Configuration.Locale.Language.Equals ("es")) 
 			{
-				AlertDialog alertDialog = new AlertDialog.Builder (this)
+				new AlertDialog.Builder (this)
 					.SetTitle ("¿Hola, dispuesto a ayudarnos?")
 					.SetMessage ("Gracias por usar nuestros productos.Por favor, dé un comentario real, gracias!No se preocupe, esta ventana sólo aparecerá una vez.")
 					.SetCancelable (false)
-					.SetNegativeButton ("no", (e, EventArgs) => 
+					.SetNegativeButton ("no", (e, args) => 
 					{
 						return;
 					})
@@ -141,11 +141,11 @@ namespace CyleLix
 			} 
 			else if (number == 5 && Resources.Configuration.Locale.Language.Equals ("en")) 
 			{
-				AlertDialog alertDialog = new AlertDialog.Builder (this)
+				new AlertDialog.Builder (this)
 					.SetTitle ("Hello, willing to help us?")
 					.SetMessage ("Thank you for using our products.Can you please give us a real comment? Thank you!Please be assured that this window will only appear this time.")
 					.SetCancelable (false)
-					.SetNegativeButton ("no", (e, EventArgs) => 
+					.SetNegativeButton ("no", (e, args) => 
 					{
 						return;
 					})
