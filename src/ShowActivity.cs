@@ -55,16 +55,13 @@ namespace CyleLix
             titleAndMessages.Add(new titleAndMessage() { title = "FlipDrive", message = Resources.GetString(Resource.String.FlipDrive), url = "https://www.flipdrive.com/" });
             titleAndMessages.Add(new titleAndMessage() { title = "HiDrive", message = Resources.GetString(Resource.String.HiDrive), url = "https://www.free-hidrive.com/" });
             titleAndMessages.Add(new titleAndMessage() { title = "hubiC", message = Resources.GetString(Resource.String.hubiC), url = "https://hubic.com/" });
-            // This names the same list, not a copy, so the adapter and the click handler always
-            // index identical data.
-            List<titleAndMessage> titleAndMessages_ = titleAndMessages;
 
             //Creates the recycler view
             RecyclerView recyclerView = (RecyclerView)FindViewById(Resource.Id.my_recyclerView);
             recyclerView.SetLayoutManager(new LinearLayoutManager(this));
             // The adapter keeps a reference to this list, so any later change to it needs an
             // adapter notify call to appear on screen.
-            MyAdapter myAdapter = new MyAdapter(titleAndMessages_);
+            MyAdapter myAdapter = new MyAdapter(titleAndMessages);
             recyclerView.SetAdapter(myAdapter);
             recyclerView.SetItemAnimator(new DefaultItemAnimator());
             // The divider is drawn between rows in the same vertical direction as the
@@ -77,7 +74,7 @@ namespace CyleLix
                 // The position is the adapter position, so entry 0 opens the Google Drive URL.
                 Intent intent = new Intent(this, typeof(WebActivity));
                 // The "theurl" key must match the one WebActivity reads, or it receives null.
-                intent.PutExtra("theurl", titleAndMessages_[position].url);
+                intent.PutExtra("theurl", titleAndMessages[position].url);
                 StartActivity(intent);
             };
         }
