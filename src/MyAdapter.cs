@@ -32,9 +32,9 @@ namespace CyleLix
         //Fills the ViewHolder with the item's texts
         public override void OnBindViewHolder(RecyclerView.ViewHolder holder, int position)
         {
-            ViewHolder holder_ = holder as ViewHolder;
-            holder_.textView.Text = itemsData[position].title;
-            holder_.textView2.Text = itemsData[position].message;
+            ViewHolder viewHolder = holder as ViewHolder;
+            viewHolder.titleTextView.Text = itemsData[position].title;
+            viewHolder.messageTextView.Text = itemsData[position].message;
         }
 
         //Generates the ViewHolder and defines the onclick listener
@@ -63,8 +63,8 @@ namespace CyleLix
 
         public class ViewHolder : RecyclerView.ViewHolder
         {
-            public TextView textView { get; private set; }
-            public TextView textView2 { get; private set; }
+            public TextView titleTextView { get; private set; }
+            public TextView messageTextView { get; private set; }
 
             /// <summary>
             /// Both ids must exist in recycler_view_constraint, or the binding step fails on a null
@@ -72,8 +72,8 @@ namespace CyleLix
             /// </summary>
             public ViewHolder(View itemView) : base(itemView)
             {
-                textView = itemView.FindViewById<TextView>(Resource.Id.recycler_view_constraint_title_text);
-                textView2 = itemView.FindViewById<TextView>(Resource.Id.recycler_view_constraint_message_text);
+                titleTextView = itemView.FindViewById<TextView>(Resource.Id.recycler_view_constraint_title_text);
+                messageTextView = itemView.FindViewById<TextView>(Resource.Id.recycler_view_constraint_message_text);
             }
         }
     }
